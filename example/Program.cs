@@ -4,6 +4,7 @@ using System.Linq;
 using EVP;
 using UnityEngine;
 
+var fields = typeof(CarEnter).GetFields();
 string[] onFoot = { "car", "character", "charactercamera", "charactercontrols", "characterpoint", "mapitem" };
 CarEnter script = Scene();
 string line;
@@ -31,7 +32,7 @@ while ((line = Console.ReadLine()) != null)
         Console.WriteLine("unknown: " + line);
         continue;
     }
-    var objects = typeof(CarEnter).GetFields().Select(f => (GameObject)f.GetValue(script));
+    var objects = fields.Select(f => (GameObject)f.GetValue(script));
     Vector3 position = script.character.transform.position;
     Console.WriteLine("active: " + string.Join(",", objects.Where(o => o.activeSelf).Select(o => o.name))
         + " target: " + script.mapitem.GetComponent<bl_MiniMap>().m_Target.name
@@ -43,7 +44,7 @@ while ((line = Console.ReadLine()) != null)
 CarEnter Scene()
 {
     var carEnter = new CarEnter();
-    foreach (var field in typeof(CarEnter).GetFields())
+    foreach (var field in fields)
     {
         var gameObject = new GameObject { name = field.Name, activeSelf = onFoot.Contains(field.Name) };
         field.SetValue(carEnter, gameObject);
