@@ -75,6 +75,7 @@ public class CarEnter : MonoBehaviour
     {
         // Shown straight away instead of waiting for the next trigger callback.
         enterbutton.SetActive(true);
+        exitbutton.SetActive(false);
         character.SetActive(true);
         objectshow.SetActive(false);
         objectshow1.SetActive(false);
